@@ -28,10 +28,6 @@ namespace EASYnc_Lite
 
         public void ReadProfiles()
         {
-            // Set before reading, even if the read fails. WriteProfiles does nothing until this is
-            // true, so the stored file is not overwritten before a load has been tried.
-            isInitialize = true;
-            DataSet ds = new DataSet("Profiles");
             string file = "";
             // The user file wins over the one next to the executable. If neither exists, the user
             // path is chosen and nothing is loaded.
@@ -41,6 +37,15 @@ namespace EASYnc_Lite
                 file = tableProfiles_XMLFile;
             else
                 file = tableProfiles_XMLFileUser;
+            ReadProfiles(file);
+        }
+
+        public void ReadProfiles(string file)
+        {
+            // Set before reading, even if the read fails. WriteProfiles does nothing until this is
+            // true, so the stored file is not overwritten before a load has been tried.
+            isInitialize = true;
+            DataSet ds = new DataSet("Profiles");
 
             if (File.Exists(file))
             {
@@ -92,9 +97,9 @@ namespace EASYnc_Lite
                     }
 
                     if (Directory.Exists(Path.GetDirectoryName(tableProfiles_XMLFileUser)))
-                        DataSetProfiles.WriteXml(tableProfiles_XMLFileUser);
+                        WriteProfiles(tableProfiles_XMLFileUser);
                     else
-                        DataSetProfiles.WriteXml(tableProfiles_XMLFile);
+                        WriteProfiles(tableProfiles_XMLFile);
                 }
             }
             catch (Exception err)
@@ -102,6 +107,11 @@ namespace EASYnc_Lite
                 Log.AddToProtocol(0, err.Message);
                 Utilities.ShowMessage(Application.ProductName, err.Message);
             }
+        }
+
+        public void WriteProfiles(string file)
+        {
+            DataSetProfiles.WriteXml(file);
         }
 
         /// <summary>
