@@ -103,8 +103,8 @@ namespace EASYnc_Lite
             // This only disables an end-dated schedule whose next run falls after DurationEndDate.
             // Nothing here enables a schedule again.
             if ((DurationEndType == 0) && (DurationEndDate < ScheduleNextDateTimeExecute)) ScheduleEnabled = false;
-            // hh is the 12-hour clock, so a run at 14:05 is named with 02:05:00.
-            ScheduleName = ScheduleNextDateTimeExecute.ToString("MMMM dd, yyyy hh:mm:ss");
+            // HH is the 24-hour clock, so a run at 14:05 is named with 14:05:00.
+            ScheduleName = ScheduleNextDateTimeExecute.ToString("MMMM dd, yyyy HH:mm:ss");
 
             rowSchedule["ScheduleName"] = ScheduleName;
             rowSchedule["ScheduleLastDateTimeExecute"] = ScheduleLastDateTimeExecute;
@@ -205,7 +205,7 @@ namespace EASYnc_Lite
                     while (schdateCalc < now)
                     {
                         // Moves back to that week's Sunday, because DayOfWeek.Sunday is 0.
-                        schdateCalc = scheduleLastTemp.AddDays(-(int)scheduleLastTemp.DayOfWeek);
+                        schdateCalc = scheduleLastTemp.Date.AddDays(-(int)scheduleLastTemp.DayOfWeek);
 
                         // Ticked days are tried Sunday to Saturday, and the first one after
                         // now.Date wins. If none qualifies, schdateCalc stays on that week's

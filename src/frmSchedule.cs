@@ -87,13 +87,13 @@ namespace EASYnc_Lite
             Properties.Settings.Default.frmSchedule_Item4th,
             Properties.Settings.Default.frmSchedule_ItemLast});
             this.comboBoxTheM.Items.AddRange(new object[] {
+            Properties.Settings.Default.frmSchedule_ItemSunday,
             Properties.Settings.Default.frmSchedule_ItemMonday,
             Properties.Settings.Default.frmSchedule_ItemTuesday,
             Properties.Settings.Default.frmSchedule_ItemWednesday,
             Properties.Settings.Default.frmSchedule_ItemThirsday,
             Properties.Settings.Default.frmSchedule_ItemFriday,
-            Properties.Settings.Default.frmSchedule_ItemSaturday,
-            Properties.Settings.Default.frmSchedule_ItemSunday});
+            Properties.Settings.Default.frmSchedule_ItemSaturday});
 
             // This must run after the three combo boxes are filled. Setting SelectedIndex on an
             // empty ComboBox throws ArgumentOutOfRangeException.
@@ -146,8 +146,8 @@ namespace EASYnc_Lite
 			// fourth week and 4 is the last. Reordering those items changes what every stored
 			// value means.
 			this.comboBoxThe.SelectedIndex=objectSchedule.MonthlyWeek;
-			// Index 0 is Monday and index 6 is Sunday, following the constructor's list. This does
-			// not match DayOfWeek numbering, where Sunday is 0.
+			// Index 0 is Sunday and index 6 is Saturday, following the constructor's list and the
+			// DayOfWeek numbering that Schedule.GetNextExecuteDate reads.
 			this.comboBoxTheM.SelectedIndex=objectSchedule.MonthlyDayWeek;
 			this.numericUpDownEverMonth.Value=objectSchedule.MonthlyWeekEvery;
 
