@@ -1,0 +1,87 @@
+using System;
+using System.Data;
+using System.Reflection;
+using System.Windows.Forms;
+using EASYnc_Lite;
+using EASYnc_Lite.Properties;
+using Xunit;
+
+namespace EASYnc_Lite.Tests
+{
+    public class ScheduleTests : SyncTestBase
+    {
+        private static readonly DateTime at1405 = new DateTime(2000, 1, 1, 14, 5, 0);
+
+        private static Schedule NewSchedule(int occurs)
+        {
+            Schedule schedule = new Schedule();
+            schedule.Occurs = occurs;
+            schedule.ScheduleLastDateTimeExecute = DateTime.Now;
+            schedule.DailyFreqTime = at1405;
+            return schedule;
+        }
+
+        [Fact]
+        public void DailyRunsTheNextDayAtItsTime()
+        {
+            Assert.Equal(DateTime.Today.AddDays(1).AddHours(14).AddMinutes(5), NewSchedule(0).GetNextExecuteDate());
+        }
+
+        [Fact]
+        public void WeeklyRunsOnTheNextTickedDay()
+        {
+            Schedule schedule = NewSchedule(1);
+            schedule.WeeklyMon = true;
+            schedule.WeeklyFri = true;
+            DateTime expected = DateTime.Today.AddDays(1);
+            while (expected.DayOfWeek != DayOfWeek.Monday && expected.DayOfWeek != DayOfWeek.Friday)
+                expected = expected.AddDays(1);
+
+            Assert.Equal(expected.Add(at1405.TimeOfDay), schedule.GetNextExecuteDate());
+        }
+
+        [Fact]
+        public void MonthlyRunsOnItsDay()
+        {
+            Schedule schedule = NewSchedule(2);
+            schedule.MonthlyDay = 15;
+            DateTime expected = DateTime.Today.AddDays(1 - DateTime.Today.Day).AddDays(14);
+            if (DateTime.Today.Day >= 15) expected = expected.AddMonths(1);
+
+            Assert.Equal(expected.Add(at1405.TimeOfDay), schedule.GetNextExecuteDate());
+        }
+
+        private static T Control<T>(frmSchedule form, string name)
+        {
+            return (T)typeof(frmSchedule).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        [Fact]
+        public void MonthlySecondWeekdayPickedInTheDialogRunsOnThatWeekday()
+        {
+            DataRow row = Processing.tableTasks.NewRow();
+            frmSchedule form = new frmSchedule(row);
+            Control<RadioButton>(form, "radioMonthly").Checked = true;
+            Control<RadioButton>(form, "radioButtonThe").Checked = true;
+            Control<ComboBox>(form, "comboBoxThe").SelectedIndex = 1;
+            ComboBox weekdays = Control<ComboBox>(form, "comboBoxTheM");
+            weekdays.SelectedIndex = weekdays.Items.IndexOf(Settings.Default.frmSchedule_ItemMonday);
+
+            form.WriteDataToSource();
+            DateTime next = (DateTime)row["ScheduleNextDateTimeExecute"];
+
+            Assert.Equal(DayOfWeek.Monday, next.DayOfWeek);
+            Assert.InRange(next.Day, 8, 14);
+        }
+
+        [Fact]
+        public void ScheduleNameShowsAnAfternoonRunOnTheTwentyFourHourClock()
+        {
+            DataRow row = Processing.tableTasks.NewRow();
+
+            NewSchedule(0).StoreObject(row);
+
+            Assert.EndsWith(" 14:05:00", row["ScheduleName"].ToString());
+        }
+    }
+}

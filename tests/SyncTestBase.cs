@@ -1,0 +1,65 @@
+using System;
+using System.Data;
+using System.IO;
+using EASYnc_Lite;
+using OpenNETCF.Desktop.Communication;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace EASYnc_Lite.Tests
+{
+    /// <summary>
+    /// A desktop folder and a device folder (the device stand-in's) under a new temporary folder,
+    /// a fresh task table, and the profile files kept in that folder.
+    /// </summary>
+    public class SyncTestBase : IDisposable
+    {
+        protected readonly string root;
+        protected readonly string desktop;
+        protected readonly string device;
+
+        public SyncTestBase()
+        {
+            root = Path.Combine(Path.GetTempPath(), "easysync-" + Guid.NewGuid().ToString("N"));
+            desktop = Path.Combine(root, "desktop");
+            device = Path.Combine(root, "Device");
+            Directory.CreateDirectory(desktop);
+            Directory.CreateDirectory(device);
+            Environment.SetEnvironmentVariable("EASYSYNC_DEVICE_FOLDER", device);
+            Profiles.tableProfiles_XMLFileUser = Path.Combine(root, "user", "profiles.xml");
+            Profiles.tableProfiles_XMLFile = Path.Combine(root, "profiles.xml");
+            Profiles.ProfilesObject = new Profiles();
+            Profiles.currentDeviceProfile = "";
+            frmMain.m_rapi = new RAPI();
+            Processing.tableTasks = Profiles.ProfilesObject.GetProfile("test");
+            Processing.isRunning = false;
+            Processing.DialogOpen = false;
+        }
+
+        protected DataRow AddTask(DataTable table, string syncMethod, string pocketPath)
+        {
+            DataRow task = table.NewRow();
+            task["Name"] = "task";
+            task["DesktopPath"] = desktop;
+            task["PocketPath"] = pocketPath;
+            task["SyncMethod"] = syncMethod;
+            task["SyncMask"] = "*.*";
+            table.Rows.Add(task);
+            return task;
+        }
+
+        protected static string Write(string path, string text, DateTime lastWrite)
+        {
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            File.WriteAllText(path, text);
+            File.SetLastWriteTime(path, lastWrite);
+            return path;
+        }
+
+        public void Dispose()
+        {
+            try { Directory.Delete(root, true); } catch { }
+        }
+    }
+}
