@@ -227,7 +227,7 @@ namespace EASYnc_Lite
 
         }
 
-        private System.Windows.Forms.ListView listViewTasks;
+        internal System.Windows.Forms.ListView listViewTasks;
         private System.Windows.Forms.ColumnHeader columnName;
         private System.Windows.Forms.ColumnHeader columnDesktopPath;
         private System.Windows.Forms.ColumnHeader columnDevicePath;

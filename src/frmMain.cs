@@ -162,11 +162,12 @@ namespace EASYnc_Lite
             SaveAndReload();
         }
 
-        private void btnLog_Click(object sender, EventArgs e)
+        internal void btnLog_Click(object sender, EventArgs e)
         {
             // With a task selected, the log shows that task's entries.
             DataRow row = SelectedTask();
             Utilities.protocol.ContextFilter = (row == null) ? "" : row["ID"].ToString();
+            Utilities.protocol.setFilter();
             Utilities.protocol.Show();
             Utilities.protocol.Activate();
         }

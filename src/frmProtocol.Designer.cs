@@ -168,8 +168,8 @@ namespace EASYnc_Lite
             // filter
             // 
             this.filter.AllowNew = false;
-            this.filter.DataMember = "Protocol";
             this.filter.DataSource = this.dataSetProtocol;
+            this.filter.DataMember = "Protocol";
             // 
             // toolStripProtocol
             // 

@@ -75,7 +75,7 @@ namespace EASYnc_Lite
                 return "";
             }
         }
-        void setFilter()
+        internal void setFilter()
         {
             string value = "";
             if (toolStripButtonErrors.Checked)

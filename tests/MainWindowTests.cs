@@ -1,7 +1,10 @@
 using System;
 using System.Data;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using System.Threading;
+using System.Windows.Forms;
 using EASYnc_Lite;
 using Xunit;
 
@@ -65,6 +68,31 @@ namespace EASYnc_Lite.Tests
                 }
 
                 Assert.True(File.Exists(Path.Combine(device, "a.txt")));
+            }
+        }
+
+        [Fact]
+        public void LogWindowShowsTheSelectedTasksEntriesAndKeepsThemWhenClosed()
+        {
+            using (frmMain main = new frmMain())
+            {
+                main.timerDevice_Tick(null, EventArgs.Empty);
+                DataRow task = AddTask(Processing.tableTasks, "3", "\\*.*");
+                task["ID"] = 4711;
+                main.LoadTasksFromProfile();
+                Write(Path.Combine(desktop, "a.txt"), "a", DateTime.Now);
+                Processing.SynchronizeAllFolders("4711");
+                Log.AddToProtocol(2, "not the task's");
+
+                main.Show();
+                main.listViewTasks.Items[0].Selected = true;
+                main.btnLog_Click(null, EventArgs.Empty);
+                Utilities.protocol.Close();
+
+                DataGridView grid = (DataGridView)typeof(frmProtocol).GetField("protocolGridView", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Utilities.protocol);
+                Assert.False(Utilities.protocol.IsDisposed);
+                Assert.Contains(grid.Rows.Cast<DataGridViewRow>(), row => row.Cells[2].Value.ToString().StartsWith(">> ") && row.Cells[2].Value.ToString().EndsWith("a.txt"));
+                Assert.DoesNotContain(grid.Rows.Cast<DataGridViewRow>(), row => row.Cells[2].Value.ToString() == "not the task's");
             }
         }
     }

@@ -107,7 +107,7 @@ namespace EASYnc_Lite.Properties {
         }
 
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("Step 2: choose a folder on the PC and a folder on the device")]
+        [global::System.Configuration.DefaultSettingValueAttribute("Step 2: choose the folders and files")]
         public string frmAddFolders_gbFolders {
             get {
                 return ((string)(this["frmAddFolders_gbFolders"]));
@@ -115,7 +115,7 @@ namespace EASYnc_Lite.Properties {
         }
 
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("Step 3: choose the files and subfolders to process")]
+        [global::System.Configuration.DefaultSettingValueAttribute("Step 3: choose when the task runs")]
         public string frmAddFolders_gbMask {
             get {
                 return ((string)(this["frmAddFolders_gbMask"]));
@@ -147,7 +147,7 @@ namespace EASYnc_Lite.Properties {
         }
 
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("Step 4: choose when the task runs")]
+        [global::System.Configuration.DefaultSettingValueAttribute("Step 4: name the task")]
         public string frmAddFolders_lblStep4 {
             get {
                 return ((string)(this["frmAddFolders_lblStep4"]));
@@ -155,7 +155,7 @@ namespace EASYnc_Lite.Properties {
         }
 
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("When the device connects")]
+        [global::System.Configuration.DefaultSettingValueAttribute("On connect")]
         public string frmAddFolders_radioButtonOnConnect {
             get {
                 return ((string)(this["frmAddFolders_radioButtonOnConnect"]));
@@ -163,7 +163,7 @@ namespace EASYnc_Lite.Properties {
         }
 
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("When files in the PC folder change")]
+        [global::System.Configuration.DefaultSettingValueAttribute("On file change")]
         public string frmAddFolders_radioButtonOnLine {
             get {
                 return ((string)(this["frmAddFolders_radioButtonOnLine"]));
@@ -171,7 +171,7 @@ namespace EASYnc_Lite.Properties {
         }
 
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("Only when I start it")]
+        [global::System.Configuration.DefaultSettingValueAttribute("Manually")]
         public string frmAddFolders_radioButtonOnManual {
             get {
                 return ((string)(this["frmAddFolders_radioButtonOnManual"]));
@@ -235,7 +235,7 @@ namespace EASYnc_Lite.Properties {
         }
 
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("Files")]
+        [global::System.Configuration.DefaultSettingValueAttribute("Launch")]
         public string frmAddFolders_tab3 {
             get {
                 return ((string)(this["frmAddFolders_tab3"]));
@@ -243,7 +243,7 @@ namespace EASYnc_Lite.Properties {
         }
 
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("Launch")]
+        [global::System.Configuration.DefaultSettingValueAttribute("Name")]
         public string frmAddFolders_tab4 {
             get {
                 return ((string)(this["frmAddFolders_tab4"]));
@@ -608,14 +608,11 @@ namespace EASYnc_Lite.Properties {
             }
         }
 
-        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("Import...")]
         public string frmProfiles_btnImport {
             get {
                 return ((string)(this["frmProfiles_btnImport"]));
-            }
-            set {
-                this["frmProfiles_btnImport"] = value;
             }
         }
 
