@@ -1,5 +1,7 @@
 using System;
+using System.Data;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using EASYnc_Lite;
 using EASYnc_Lite.Properties;
@@ -47,6 +49,31 @@ namespace EASYnc_Lite.Tests
             Assert.StartsWith("mailto:" + Settings.Default.string_FeedbackAddress + "?subject=", link);
             Assert.Contains(Uri.EscapeDataString("It stopped & did not resume"), link);
             Assert.Contains(Uri.EscapeDataString("Cannot copy the file: a.txt"), link);
+        }
+            [Fact]
+        public void PreviewListsWhatARunWillDo()
+        {
+            Write(Path.Combine(desktop, "pc.txt"), "pc", DateTime.Now);
+            Write(Path.Combine(device, "device.txt"), "device", DateTime.Now);
+            DataRow task = AddTask(Processing.tableTasks, "1", "\\*.*");
+            frmPreview preview = new frmPreview();
+            ListView files = preview.FilesView;
+            string[] seen = null;
+            Timer closer = new Timer();
+            closer.Interval = 100;
+            closer.Tick += (sender, e) =>
+            {
+                if (files.Items.Count < 2 || !preview.Visible) return;
+                seen = files.Items.Cast<ListViewItem>().Select(item => item.SubItems[0].Text + " " + item.SubItems[3].Text + " " + item.SubItems[4].Text).ToArray();
+                preview.Close();
+            };
+            closer.Start();
+
+            preview.Preview(ref task, 0);
+            closer.Stop();
+
+            Assert.Equal(new[] { " << \\device.txt", "\\pc.txt >> " }, seen);
+            Assert.False(File.Exists(Path.Combine(device, "pc.txt")));
         }
     }
 }
