@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Reflection;
 using System.Windows.Forms;
 using EASYnc_Lite;
 using EASYnc_Lite.Properties;
@@ -49,11 +48,6 @@ namespace EASYnc_Lite.Tests
             if (DateTime.Today.Day >= 15) expected = expected.AddMonths(1);
 
             Assert.Equal(expected.Add(at1405.TimeOfDay), schedule.GetNextExecuteDate());
-        }
-
-        private static T Control<T>(frmSchedule form, string name)
-        {
-            return (T)typeof(frmSchedule).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
         }
 
         [Fact]

@@ -1,6 +1,9 @@
 using System;
 using System.Data;
 using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using EASYnc_Lite;
 using OpenNETCF.Desktop.Communication;
 using Xunit;
@@ -55,6 +58,39 @@ namespace EASYnc_Lite.Tests
             File.WriteAllText(path, text);
             File.SetLastWriteTime(path, lastWrite);
             return path;
+        }
+
+        /// <summary>
+        /// A form's control, by the name of its field.
+        /// </summary>
+        protected static T Control<T>(Form form, string name)
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        /// <summary>
+        /// Presses the button, which shows a modal dialog, and hands that new dialog to drive once it
+        /// is shown; closes it after drive if drive left it open, and rethrows what drive threw.
+        /// </summary>
+        protected static void PressWithDialog<TDialog>(Button button, Action<TDialog> drive) where TDialog : Form
+        {
+            Form[] before = Application.OpenForms.Cast<Form>().ToArray();
+            Exception failure = null;
+            Timer timer = new Timer();
+            timer.Interval = 100;
+            timer.Tick += (sender, e) =>
+            {
+                TDialog dialog = Application.OpenForms.OfType<TDialog>().FirstOrDefault(form => form.Visible && !before.Contains(form));
+                if (dialog == null) return;
+                timer.Stop();
+                try { drive(dialog); }
+                catch (Exception ex) { failure = ex; }
+                if (dialog.Visible) dialog.Close();
+            };
+            timer.Start();
+            button.PerformClick();
+            timer.Stop();
+            if (failure != null) throw failure;
         }
 
         public void Dispose()
