@@ -192,9 +192,10 @@ namespace EASYnc_Lite
                         schdateCalc = scheduleLastTemp.AddDays(DailyEvery);
                         scheduleLastTemp = scheduleLastTemp.AddDays(DailyEvery);
                     }
-                    // Only the daily case sets schdateLast to now, so for daily schedules the
+                    // Only the daily case sets schdateLast to now, and only on a day that lies a
+                    // whole number of DailyEvery steps after the last run, so on such a day the
                     // repeat-within-day branch below counts from the current time.
-                    schdateLast = DateTime.Now;
+                    if ((DateTime.Now.Date - schdateLast.Date).Days % DailyEvery == 0) schdateLast = DateTime.Now;
                     break;
             #endregion
 
@@ -209,7 +210,7 @@ namespace EASYnc_Lite
 
                         // Ticked days are tried Sunday to Saturday, and the first one after
                         // now.Date wins. If none qualifies, schdateCalc stays on that week's
-                        // Sunday and the loop moves on a week.
+                        // Sunday and the loop moves on WeeklyEvery weeks.
                         if (WeeklySan && schdateCalc.AddDays((int)DayOfWeek.Sunday) > now.Date) schdateCalc = schdateCalc.AddDays((int)DayOfWeek.Sunday);
                         else if (WeeklyMon && schdateCalc.AddDays((int)DayOfWeek.Monday) > now.Date) schdateCalc = schdateCalc.AddDays((int)DayOfWeek.Monday);
                         else if (WeeklyTue && schdateCalc.AddDays((int)DayOfWeek.Tuesday) > now.Date) schdateCalc = schdateCalc.AddDays((int)DayOfWeek.Tuesday);
@@ -218,7 +219,7 @@ namespace EASYnc_Lite
                         else if (WeeklyFri && schdateCalc.AddDays((int)DayOfWeek.Friday) > now.Date) schdateCalc = schdateCalc.AddDays((int)DayOfWeek.Friday);
                         else if (WeeklySat && schdateCalc.AddDays((int)DayOfWeek.Saturday) > now.Date) schdateCalc = schdateCalc.AddDays((int)DayOfWeek.Saturday);
 
-                        scheduleLastTemp = scheduleLastTemp.AddDays(-(int)scheduleLastTemp.DayOfWeek).AddDays(7);
+                        scheduleLastTemp = scheduleLastTemp.AddDays(-(int)scheduleLastTemp.DayOfWeek).AddDays(7 * WeeklyEvery);
                     }
 
                     break;
@@ -308,14 +309,15 @@ namespace EASYnc_Lite
                         DateTime dateAfterAdd;
 
                         // When the last run was today, the next run is that run plus the interval
-                        // and keeps the last run's date. For example, DailyFreqEvery 30 with type
-                        // 0 gives a run 30 minutes later.
+                        // while that stays today and within the end time. For example,
+                        // DailyFreqEvery 30 with type 0 gives a run 30 minutes later. Past the end
+                        // the run goes to the window start on the computed date.
                         if (schdateLast.Date == DateTime.Now.Date)
                         {
                             dateAfterAdd = schdateLast;
                             if (DailyFreqEveryType == 1) dateAfterAdd = dateAfterAdd.AddHours(DailyFreqEvery);
                             else dateAfterAdd = dateAfterAdd.AddMinutes(DailyFreqEvery);
-                            if (DateTime.Now.TimeOfDay >= DailyFreqStartTime.TimeOfDay && DateTime.Now.TimeOfDay <= DailyFreqEndTime.TimeOfDay)
+                            if (dateAfterAdd.Date == DateTime.Now.Date && dateAfterAdd.TimeOfDay <= DailyFreqEndTime.TimeOfDay)
                             {
                                 schdateCalc = dateAfterAdd;
                             }

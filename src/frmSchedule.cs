@@ -104,8 +104,8 @@ namespace EASYnc_Lite
         {
             // Before any control is filled, the last-run time is pushed one year before the start
             // date. This makes a test run through GetNextExecuteDate treat the schedule as never
-            // having fired within its duration. Only the in-memory object changes; the row is not
-            // written unless OK stores it.
+            // having fired within its duration. Only the in-memory object changes; when OK stores
+            // the schedule, the row's own last-run time goes back in first.
             objectSchedule.ScheduleLastDateTimeExecute = objectSchedule.DurationStartDate.AddYears(-1);
 
 			textBoxDesc.Text=objectSchedule.ScheduleDesc;
@@ -238,15 +238,18 @@ namespace EASYnc_Lite
 
 		public void WriteDataToSource()
 		{
-            // Any failure while copying or storing is swallowed. The OK button still closes the
-            // dialog with DialogResult.OK, so the caller cannot tell whether the row was updated.
+            // A failure while copying or storing is shown, and the dialog stays open, so the
+            // caller never takes an unsaved schedule for a saved one.
             try
             {
                 WriteDataToObject();
+                objectSchedule.ScheduleLastDateTimeExecute = (DateTime)scheduleRow["ScheduleLastDateTimeExecute"];
                 objectSchedule.StoreObject(scheduleRow);
             }
-            catch
+            catch (Exception ex)
             {
+                Utilities.ShowExceptionMessage(ex);
+                DialogResult = DialogResult.None;
             }
 		}
 

@@ -37,6 +37,30 @@ namespace EASYnc_Lite.Tests
                 expected = expected.AddDays(1);
 
             Assert.Equal(expected.Add(at1405.TimeOfDay), schedule.GetNextExecuteDate());
+
+            // Every two weeks on Sunday: this week's Sunday is past, so the run is two weeks on.
+            schedule = NewSchedule(1);
+            schedule.WeeklyEvery = 2;
+            schedule.WeeklySan = true;
+            Assert.Equal(DateTime.Today.AddDays(14 - (int)DateTime.Today.DayOfWeek).Add(at1405.TimeOfDay), schedule.GetNextExecuteDate());
+        }
+
+        [Fact]
+        public void RepeatWithinTheDayKeepsToRunDaysAndTheWindow()
+        {
+            // Every two days, last run yesterday: today is no run day, so the window opens tomorrow.
+            Schedule schedule = NewSchedule(0);
+            schedule.DailyEvery = 2;
+            schedule.DailyFreqType = 1;
+            schedule.DailyFreqEveryType = 0;
+            schedule.ScheduleLastDateTimeExecute = DateTime.Now.AddDays(-1);
+            Assert.Equal(DateTime.Today.AddDays(1), schedule.GetNextExecuteDate());
+
+            // An hour on would pass the window's end, so the next run is at tomorrow's window start.
+            schedule = NewSchedule(0);
+            schedule.DailyFreqType = 1;
+            schedule.DailyFreqEndTime = DateTime.Now.AddMinutes(30);
+            Assert.Equal(DateTime.Today.AddDays(1), schedule.GetNextExecuteDate());
         }
 
         [Fact]
@@ -54,6 +78,8 @@ namespace EASYnc_Lite.Tests
         public void MonthlySecondWeekdayPickedInTheDialogRunsOnThatWeekday()
         {
             DataRow row = Processing.tableTasks.NewRow();
+            DateTime lastRun = DateTime.Now.AddDays(-1);
+            row["ScheduleLastDateTimeExecute"] = lastRun;
             frmSchedule form = new frmSchedule(row);
             Control<RadioButton>(form, "radioMonthly").Checked = true;
             Control<RadioButton>(form, "radioButtonThe").Checked = true;
@@ -66,6 +92,7 @@ namespace EASYnc_Lite.Tests
 
             Assert.Equal(DayOfWeek.Monday, next.DayOfWeek);
             Assert.InRange(next.Day, 8, 14);
+            Assert.Equal(lastRun, row["ScheduleLastDateTimeExecute"]);
         }
 
         [Fact]
