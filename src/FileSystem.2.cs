@@ -192,6 +192,7 @@ namespace EASYnc_Lite
 
         public static bool CopyFileFromCE(string desktopFile, string pocketFile, string writeTime)
         {
+            bool desktopFileExisted = File.Exists(desktopFile);
             try
             {
                 if (!frmMain.m_rapi.DeviceFileExists(pocketFile)) return false;
@@ -231,9 +232,9 @@ namespace EASYnc_Lite
             }
             catch
             {
-                // On any failure the desktop file is removed, so an earlier copy at this path is
-                // lost too.
-                if (File.Exists(desktopFile)) File.Delete(desktopFile);
+                // On a failure the desktop file is removed only when this call made it, so an
+                // earlier copy at this path is kept.
+                if (File.Exists(desktopFile) && !desktopFileExisted) File.Delete(desktopFile);
                 Log.AddToProtocol(0, Properties.Settings.Default.msg_ErrCntCopyFile +
                     Path.GetDirectoryName(desktopFile) + "\\" + Path.GetFileName(pocketFile));
                 return false;

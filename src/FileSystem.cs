@@ -198,6 +198,7 @@ namespace EASYnc_Lite
 
 		public static bool CopyFileFromCE(string desktopFile, string pocketFile, string writeTime)
 		{
+			bool desktopFileExisted = File.Exists(desktopFile);
 			try
 			{
 				// Returns false without logging when the device file is missing.
@@ -247,9 +248,9 @@ namespace EASYnc_Lite
 			{
 				try
 				{
-					// Any failure deletes desktopFile, even if it held an earlier copy before this
-					// call.
-					if (File.Exists(desktopFile)) File.Delete(desktopFile); //если не удалили - не беда (класс очищать не будем)
+					// A failure deletes desktopFile only when this call made it, so an earlier
+					// copy at this path is kept.
+					if (File.Exists(desktopFile) && !desktopFileExisted) File.Delete(desktopFile); //если не удалили - не беда (класс очищать не будем)
 				}
 				catch{}
 				Log.AddToProtocol(0, Properties.Settings.Default.msg_ErrCntCopyFile + GetDirectory(desktopFile)+@"\"+Path.GetFileName(pocketFile));

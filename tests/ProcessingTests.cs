@@ -41,6 +41,12 @@ namespace EASYnc_Lite.Tests
             Assert.Equal("new", File.ReadAllText(Path.Combine(desktop, "same.txt")));
             Assert.Equal("x", File.ReadAllText(Path.Combine(desktop, "only.txt")));
             Assert.True(File.Exists(Path.Combine(device, "only.txt")));
+
+            // A copy that fails, here from a device folder of the file's name, keeps the PC's file.
+            Directory.CreateDirectory(Path.Combine(device, "kept.txt"));
+            Write(Path.Combine(desktop, "kept.txt"), "mine", older);
+            Assert.False(FileSystem.CopyFileFromCE(Path.Combine(desktop, "kept.txt"), "\\kept.txt", newer.ToString()));
+            Assert.Equal("mine", File.ReadAllText(Path.Combine(desktop, "kept.txt")));
         }
 
         [Fact]
