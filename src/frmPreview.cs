@@ -15,6 +15,12 @@ namespace EASYnc_Lite
     {
         public static DataRow curTask;
 
+        /// <summary>
+        /// How many rows of the compared table FillFilesView has gone through; rows without file
+        /// names get no item, so this can be more than the item count.
+        /// </summary>
+        private int rowsFilled = 0;
+
         public frmPreview()
         {
             // Required for Windows Form Designer support
@@ -27,7 +33,7 @@ namespace EASYnc_Lite
             string flags = Utilities.rk_ShownColumnsStatus;
             // The flags hold one "0" or "1" per column position. A shorter value is padded with
             // "1"s, so the missing positions count as shown.
-            if (flags.Length < 7) flags = flags + "111111";
+            if (flags.Length < 7) flags = flags + "1111111";
             bool showDateTime = (flags[0].ToString() == "1");
             bool showFileSize = (flags[1].ToString() == "1");
             bool showLastEdited = (flags[2].ToString() == "1");
@@ -62,9 +68,10 @@ namespace EASYnc_Lite
             if (showLastEdited) FilesView.Columns.Add(columnDateDesktop);
             FilesView.Columns.Add(columnAction);
             FilesView.Columns.Add(columnNameDevice);
-            // The device size and date columns follow flag positions 5 and 6, not 1 and 2.
-            if (showDevicesOlder) FilesView.Columns.Add(columnSizeDevice);
-            if (showDevicesOnly) FilesView.Columns.Add(columnDateDevice);
+            // The device size and date columns follow the same flags as the desktop ones, as
+            // DrawFilesView assumes.
+            if (showFileSize) FilesView.Columns.Add(columnSizeDevice);
+            if (showLastEdited) FilesView.Columns.Add(columnDateDevice);
 
             DrawFilesView();
         }
@@ -74,7 +81,7 @@ namespace EASYnc_Lite
             try
             {
                 string flags = Utilities.rk_ShownColumnsStatus;
-                if (flags.Length < 7) flags = flags + "111111";
+                if (flags.Length < 7) flags = flags + "1111111";
                 bool showDateTime = (flags[0].ToString() == "1");
                 bool showFileSize = (flags[1].ToString() == "1");
                 bool showLastEdited = (flags[2].ToString() == "1");
@@ -132,15 +139,16 @@ namespace EASYnc_Lite
                     {
                         item.SubItems.Add("");
                     }
-                    if (showDevicesOlder)
+                    if (showFileSize)
                         item.SubItems.Add(table.Rows[i]["PocketFileSize"].ToString());
-                    if (showDevicesOnly)
+                    if (showLastEdited)
                         item.SubItems.Add(table.Rows[i]["PocketLastEdited"].ToString());
                     // FilesView_ItemChecked reads the row back from Tag.
                     item.Tag = table.Rows[i];
                     item.Checked = Convert.ToBoolean(table.Rows[i]["Do"]);
                     FilesView.Items.Add(item);
                 }
+                rowsFilled = table.Rows.Count;
                 lblFilesCnt.Text = Processing.toSync_Files.ToString();
                 lblKbytesCnt.Text = Convert.ToString(Processing.toSync_Kbytes/1024);
             }
@@ -156,6 +164,7 @@ namespace EASYnc_Lite
             try
             {
                 string flags = Utilities.rk_ShownColumnsStatus;
+                if (flags.Length < 7) flags = flags + "1111111";
                 bool showDateTime = (flags[0].ToString() == "1");
                 bool showFileSize = (flags[1].ToString() == "1");
                 bool showLastEdited = (flags[2].ToString() == "1");
@@ -320,12 +329,15 @@ namespace EASYnc_Lite
             // Stopped while working so no further tick handling starts during DoEvents. It is
             // restarted at the end.
             timerAsinUpdateList.Stop();
-            if (FilesView.Items.Count < Processing.tableComparedFiles.Rows.Count)
+            if (rowsFilled < Processing.tableComparedFiles.Rows.Count)
             {
-                FillFilesView(FilesView.Items.Count);
+                FillFilesView(rowsFilled);
                 FilesView.SelectedIndices.Clear();
-                FilesView.SelectedIndices.Add(FilesView.Items.Count - 1);
-                FilesView.EnsureVisible(FilesView.Items.Count - 1);
+                if (FilesView.Items.Count > 0)
+                {
+                    FilesView.SelectedIndices.Add(FilesView.Items.Count - 1);
+                    FilesView.EnsureVisible(FilesView.Items.Count - 1);
+                }
 
                 Application.DoEvents();
             }
@@ -360,7 +372,7 @@ namespace EASYnc_Lite
                     break;
                 case ((int)Processing.ReturnCode.Success):
                     // Appends the rows the timer had not yet added.
-                    FillFilesView(FilesView.Items.Count);
+                    FillFilesView(rowsFilled);
                     FilesView.SelectedIndices.Clear();
                     if (FilesView.Items.Count > 0)
                     {

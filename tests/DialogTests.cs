@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using EASYnc_Lite;
 using EASYnc_Lite.Properties;
@@ -74,6 +75,51 @@ namespace EASYnc_Lite.Tests
 
             Assert.Equal(new[] { " << \\device.txt", "\\pc.txt >> " }, seen);
             Assert.False(File.Exists(Path.Combine(device, "pc.txt")));
+        }
+
+        private static void TickListUpdate(frmPreview preview)
+        {
+            typeof(frmPreview).GetMethod("timerAsinUpdateList_Tick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(preview, new object[] { null, EventArgs.Empty });
+        }
+
+        [Fact]
+        public void PreviewListGrowsByEachFileOnceWhileTheComparisonRuns()
+        {
+            // A folder to make on the device is a row with no file name, and so no item.
+            Directory.CreateDirectory(Path.Combine(desktop, "empty"));
+            DataRow task = AddTask(Processing.tableTasks, "1", "\\*.*");
+            frmPreview.curTask = task;
+            Processing.CompareRootFolders(ref task);
+            frmPreview preview = new frmPreview();
+            TickListUpdate(preview);
+            Assert.Empty(preview.FilesView.Items);
+
+            Write(Path.Combine(desktop, "sub", "a.txt"), "a", DateTime.Now);
+            Processing.CompareRootFolders(ref task);
+            preview = new frmPreview();
+            TickListUpdate(preview);
+            TickListUpdate(preview);
+            Assert.Single(preview.FilesView.Items);
+        }
+
+        [Fact]
+        public void PreviewColumnsFollowTheStoredFlags()
+        {
+            try
+            {
+                // Sizes hidden: neither side shows a size column.
+                Utilities.rk_ShownColumnsStatus = "1011111";
+                Assert.Equal(new[] { Settings.Default.frmPreview_columnDesktopFileName, Settings.Default.frmPreview_columnDesktopFileDate, Settings.Default.frmPreview_columnAction, Settings.Default.frmPreview_columnDeviceFileName, Settings.Default.frmPreview_columnDeviceFileDate },
+                    new frmPreview().FilesView.Columns.Cast<ColumnHeader>().Select(column => column.Text));
+
+                // No stored flags: every column shows.
+                Utilities.rk_ShownColumnsStatus = "";
+                Assert.Equal(7, new frmPreview().FilesView.Columns.Count);
+            }
+            finally
+            {
+                Utilities.rk_ShownColumnsStatus = "1111111";
+            }
         }
     }
 }
