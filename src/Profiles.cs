@@ -147,7 +147,7 @@ namespace EASYnc_Lite
                 tableProfiles.Columns.Add(column);
 
                 System.Data.DataColumn[] PrimaryKeyColumns = new System.Data.DataColumn[1];
-                PrimaryKeyColumns[0] = tableProfiles.Columns["Index"];
+                PrimaryKeyColumns[0] = tableProfiles.Columns["ID"];
                 tableProfiles.PrimaryKey = PrimaryKeyColumns;
 
                 DataSetProfiles.Tables.Add(tableProfiles);
@@ -350,7 +350,7 @@ namespace EASYnc_Lite
                 table.Columns.Add(column);
 
                 System.Data.DataColumn[] PrimaryKeyColumns = new System.Data.DataColumn[1];
-                PrimaryKeyColumns[0] = table.Columns["Index"];
+                PrimaryKeyColumns[0] = table.Columns["ID"];
                 table.PrimaryKey = PrimaryKeyColumns;
 
                 DataSetProfiles.Tables.Add(table);

@@ -168,6 +168,9 @@ namespace EASYnc_Lite
             try
             {
                 Profiles profilesToExport = new Profiles();
+                // A new Profiles points the shared profile list at its own table, so the list goes
+                // back to the live profiles' table.
+                Profiles.tableProfiles = Profiles.ProfilesObject.GetProfileList();
                 profilesToExport.ReadProfiles();
                 DialogResult result = this.saveFileDialogProfiles.ShowDialog();
                 if (result == DialogResult.OK)
@@ -189,6 +192,7 @@ namespace EASYnc_Lite
             try
             {
                 Profiles restoredProfiles = new Profiles();
+                Profiles.tableProfiles = Profiles.ProfilesObject.GetProfileList();
                 DialogResult result = this.openFileDialogProfiles.ShowDialog();
                 if (result == DialogResult.OK)
                 {
@@ -202,6 +206,8 @@ namespace EASYnc_Lite
                         // current profiles in place and only shows the message.
                         restoredProfiles.ReadProfiles(openFileDialogProfiles.FileName);
                         Profiles.ProfilesObject = restoredProfiles;
+                        // Renames and deletes in this dialog go to the restored set from now on.
+                        ProfilesObject = restoredProfiles;
                         Profiles.ActivateProfile(oldProfile);
                         SetTable(ref Profiles.tableProfiles);
                     }

@@ -204,5 +204,54 @@ namespace EASYnc_Lite.Tests
                 Assert.Equal("\\Home\\*.*", Profiles.ProfilesObject.DataSetProfiles.Tables["LinkedFolders_Office"].Rows[0]["PocketPath"]);
             }
         }
+
+        [Fact]
+        public void ProfilesDialogRenamesTheLiveProfilesAfterAnExportAndAnImport()
+        {
+            using (frmMain main = new frmMain())
+            {
+                main.timerDevice_Tick(null, EventArgs.Empty);
+                AddTask(Profiles.ProfilesObject.GetProfile("Home"), "1", "\\Home\\*.*");
+                string backup = Path.Combine(root, "backup_easync.prf");
+                Profiles.ProfilesObject.WriteProfiles(backup);
+                main.Show();
+                Button profiles = Control<Button>(main, "btnProfiles");
+                Action<frmProfiles, string, string> rename = (dialog, from, to) =>
+                {
+                    DataGridView grid = Control<DataGridView>(dialog, "dataGridViewProfiles");
+                    grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(row => row.Cells["ColumnName"].Value.ToString() == from).Cells["ColumnName"];
+                    Control<Button>(dialog, "btnRename").PerformClick();
+                    grid.EditingControl.Text = to;
+                    grid.EndEdit();
+                };
+
+                PressWithDialog<frmProfiles>(profiles, dialog =>
+                {
+                    Control<SaveFileDialog>(dialog, "saveFileDialogProfiles").FileName = Path.Combine(root, "exported.prf");
+                    PressWithDialog<Form>(Control<Button>(dialog, "buttonBackup"), box => box.AcceptButton.PerformClick());
+                });
+                PressWithDialog<frmProfiles>(profiles, dialog =>
+                {
+                    rename(dialog, "Home", "Office");
+                    PressWithDialog<Form>(Control<Button>(dialog, "buttonRestore"), box => box.CancelButton.PerformClick());
+                });
+
+                Assert.Single(Profiles.ProfilesObject.GetProfileList().Select("Name='Office'"));
+                Assert.Equal("\\Home\\*.*", Profiles.ProfilesObject.DataSetProfiles.Tables["LinkedFolders_Office"].Rows[0]["PocketPath"]);
+
+                PressWithDialog<frmProfiles>(profiles, dialog =>
+                {
+                    rename(dialog, "Office", "Work");
+                    Assert.NotNull(Profiles.ProfilesObject.DataSetProfiles.Tables["LinkedFolders_Work"]);
+                    Control<OpenFileDialog>(dialog, "openFileDialogProfiles").FileName = backup;
+                    // The file dialog, then the question whether to import.
+                    PressWithDialog<Form>(Control<Button>(dialog, "buttonRestore"), box => box.AcceptButton.PerformClick());
+                    rename(dialog, "Home", "Garden");
+                });
+
+                Assert.Single(Profiles.ProfilesObject.GetProfileList().Select("Name='Garden'"));
+                Assert.Equal("\\Home\\*.*", Profiles.ProfilesObject.DataSetProfiles.Tables["LinkedFolders_Garden"].Rows[0]["PocketPath"]);
+            }
+        }
     }
 }

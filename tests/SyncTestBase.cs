@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
@@ -69,20 +70,21 @@ namespace EASYnc_Lite.Tests
         }
 
         /// <summary>
-        /// Presses the button, which shows a modal dialog, and hands that new dialog to drive once it
-        /// is shown; closes it after drive if drive left it open, and rethrows what drive threw.
+        /// Presses the button, which shows a modal dialog, and hands each new dialog to drive once it
+        /// is shown, one after the other; closes it after drive if drive left it open, and rethrows
+        /// what drive threw.
         /// </summary>
         protected static void PressWithDialog<TDialog>(Button button, Action<TDialog> drive) where TDialog : Form
         {
-            Form[] before = Application.OpenForms.Cast<Form>().ToArray();
+            List<Form> handled = Application.OpenForms.Cast<Form>().ToList();
             Exception failure = null;
             Timer timer = new Timer();
             timer.Interval = 100;
             timer.Tick += (sender, e) =>
             {
-                TDialog dialog = Application.OpenForms.OfType<TDialog>().FirstOrDefault(form => form.Visible && !before.Contains(form));
+                TDialog dialog = Application.OpenForms.OfType<TDialog>().FirstOrDefault(form => form.Visible && !handled.Contains(form));
                 if (dialog == null) return;
-                timer.Stop();
+                handled.Add(dialog);
                 try { drive(dialog); }
                 catch (Exception ex) { failure = ex; }
                 if (dialog.Visible) dialog.Close();
