@@ -26,32 +26,34 @@ namespace EASYnc_Lite
 
                 XmlNode node = null;
 
+                // No credentials go with the check: the update server needs none.
                 System.Net.HttpWebRequest request = (System.Net.HttpWebRequest)WebRequest.Create(updateUrl);
                 request.AuthenticationLevel = System.Net.Security.AuthenticationLevel.MutualAuthRequested;
-                request.Credentials = CredentialCache.DefaultCredentials;
 
-                System.Net.HttpWebResponse response = (HttpWebResponse)request.GetResponse();
-
-                Stream ReceiveStream = response.GetResponseStream();
-                Encoding encode = System.Text.Encoding.GetEncoding("utf-8");
-
-                StreamReader readStream = new StreamReader(ReceiveStream, encode);
-
-                Char[] read = new Char[256];
-
-                int count = readStream.Read(read, 0, 256);
-
-                while (count > 0)
+                using (System.Net.HttpWebResponse response = (HttpWebResponse)request.GetResponse())
                 {
-                    String str = new String(read, 0, count);
+                    Stream ReceiveStream = response.GetResponseStream();
+                    Encoding encode = System.Text.Encoding.GetEncoding("utf-8");
 
-                    strXML += str;
+                    using (StreamReader readStream = new StreamReader(ReceiveStream, encode))
+                    {
+                        Char[] read = new Char[256];
 
-                    count = readStream.Read(read, 0, 256);
+                        int count = readStream.Read(read, 0, 256);
+
+                        while (count > 0)
+                        {
+                            String str = new String(read, 0, count);
+
+                            strXML += str;
+
+                            count = readStream.Read(read, 0, 256);
+                        }
+
+                        response.Close();
+                        readStream.Close();
+                    }
                 }
-
-                response.Close();
-                readStream.Close();
 
                 XmlDocument xdocument = new XmlDocument();
                 xdocument.LoadXml(strXML);
