@@ -109,6 +109,9 @@ namespace EASYnc_Lite
                     fswatcher.Changed -= new FileSystemEventHandler(fileSystemWatcher_Changed);
                     fswatcher.Created -= new FileSystemEventHandler(fileSystemWatcher_Changed);
                     fswatcher.Deleted -= new FileSystemEventHandler(fileSystemWatcher_Changed);
+                    fswatcher.Renamed -= new RenamedEventHandler(fileSystemWatcher_Renamed);
+                    // A dropped watcher is disposed, so it stops raising events and frees its handle.
+                    fswatcher.Dispose();
                     // очищаем для каждой ранее созданной директории обработчики
                 }
                 fsWatchers.Clear();//удаляем все объекты
@@ -131,7 +134,7 @@ namespace EASYnc_Lite
                 if (syncMethod != 1 && syncMethod != 3)
                     continue;
 
-                if (pathLeft.Substring(0, 2) == @"\\")
+                if (pathLeft.StartsWith(@"\\"))
                     continue;
 
                 // A watcher cannot be created on a missing folder, so such a task stays unwatched
@@ -178,7 +181,7 @@ namespace EASYnc_Lite
         static public void fileSystemWatcher_Renamed(Object sender, RenamedEventArgs e)
         {
             // A rename goes through the common handler and is matched on its new path.
-            fileSystemWatcher_Changed(sender, new FileSystemEventArgs(e.ChangeType, Path.GetDirectoryName(e.FullPath), e.Name));
+            fileSystemWatcher_Changed(sender, new FileSystemEventArgs(e.ChangeType, Path.GetDirectoryName(e.FullPath), Path.GetFileName(e.FullPath)));
         }
 
         /// <summary>
