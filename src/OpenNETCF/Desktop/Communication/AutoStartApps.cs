@@ -11,12 +11,13 @@ namespace OpenNETCF.Desktop.Communication
         internal AutoStartApps(string RegKey)
         {
             m_key = RegKey;
+            RegistryKey key = null;
             // Open the key
             try
             {
-                // If the key is missing or a value is not a string, the exception is swallowed and
-                // the list keeps whatever was read before it.
-                RegistryKey key = Registry.CurrentUser.OpenSubKey(m_key);
+                // If the key is missing or a value is not a string, the exception is swallowed, the
+                // key is closed and the list keeps whatever was read before it.
+                key = Registry.CurrentUser.OpenSubKey(m_key);
 
                 string[] AppPaths = new string[key.ValueCount];
                 string[] Names = key.GetValueNames();
@@ -28,6 +29,7 @@ namespace OpenNETCF.Desktop.Communication
             }
             catch (Exception)
             {
+                if (key != null) key.Close();
             }
         }
 		/// <summary>
@@ -63,6 +65,8 @@ namespace OpenNETCF.Desktop.Communication
                 // Paths match case-insensitively and only the first matching value is deleted.
                 if (String.Compare((string)key.GetValue(Names[i]), AppPath, true) == 0)
                 {
+                    // The list holds the path as stored, so that form is removed from it too.
+                    AppPath = (string)key.GetValue(Names[i]);
                     key.DeleteValue(Names[i], false);
                     break;
                 }
