@@ -109,8 +109,13 @@ namespace EASYnc_Lite
                 else
                         cb_DeleteCopied.Checked = false;
 
+                // Cleared first, as for a new task, so that rb_fullSync_CheckedChanged runs and
+                // disables the delete option even when the designer had full sync checked.
                 if (rowTask["SyncMethod"].ToString() == Properties.Settings.Default.txt_SyncMethod_Sync)
+                {
+                    rb_fullSync.Checked = false;
                     rb_fullSync.Checked = true;
+                }
 
                 // Both "*.*" and a blank mask count as all files.
                 if (rowTask["SyncMask"].ToString().Trim() == "*.*" || rowTask["SyncMask"].ToString().Trim().Length == 0)
@@ -338,6 +343,7 @@ namespace EASYnc_Lite
                         txtPocketPath.Text = Path.GetDirectoryName(browserPocket.txtPocketPath.Text) + "\\" + txt_SyncMask.Text.Trim();
                         txtPocketPath.Text = txtPocketPath.Text.Replace("\\\\", "\\");
                     }
+                    browserPocket.Dispose();
                 }
             }
             catch (Exception ex)
@@ -362,21 +368,29 @@ namespace EASYnc_Lite
            // The name is built from the last folder of each side. For example, "C:\Data\Music" and
            // "\My Documents\Songs\*.mp3" give "Music-Songs". Any name the user typed is replaced
            // whenever either path changes.
-           string sTaskName = Path.GetFileName(txtDesktopPath.Text) + "-" + Path.GetFileName(Path.GetDirectoryName(txtPocketPath.Text));
-           sTaskName = sTaskName.Replace(@"\", "").Replace(":", "");
-           txtTaskName.Text = sTaskName;
+           try
+           {
+               string sTaskName = Path.GetFileName(txtDesktopPath.Text) + "-" + Path.GetFileName(Path.GetDirectoryName(txtPocketPath.Text));
+               sTaskName = sTaskName.Replace(@"\", "").Replace(":", "");
+               txtTaskName.Text = sTaskName;
+           }
+           catch (ArgumentException)
+           {
+               // A path with a character that paths may not hold, such as a quote, gives no
+               // name, and the one already there stays.
+           }
         }
 
         private void txtDesktopPath_TextChanged(object sender, EventArgs e)
         {
             if (txtPocketPath.Text.Trim().Length > 0 && txtDesktopPath.Text.Trim().Length > 0)
             {
-                if (tabControl1.TabIndex == 1) btnNext.Enabled = true;
+                if (tabControl1.SelectedIndex == 1) btnNext.Enabled = true;
                 setTaskName();
             }
             else
             {
-                if (tabControl1.TabIndex == 1) btnNext.Enabled = false;
+                if (tabControl1.SelectedIndex == 1) btnNext.Enabled = false;
             }
         }
 
@@ -384,12 +398,12 @@ namespace EASYnc_Lite
         {
             if (txtPocketPath.Text.Trim().Length > 0 && txtDesktopPath.Text.Trim().Length > 0)
             {
-                if (tabControl1.TabIndex == 1) btnNext.Enabled = true;
+                if (tabControl1.SelectedIndex == 1) btnNext.Enabled = true;
                 setTaskName();
             }
             else
             {
-                if (tabControl1.TabIndex == 1) btnNext.Enabled = false;
+                if (tabControl1.SelectedIndex == 1) btnNext.Enabled = false;
             }
         }   
         
@@ -527,6 +541,7 @@ namespace EASYnc_Lite
                 // it had before.
                 labelScheduleName.Text = rowTask["ScheduleName"].ToString();
             }
+            formSchedule.Dispose();
         }
 
         private void tabControl1_Selected(object sender, TabControlEventArgs e)

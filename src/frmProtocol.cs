@@ -129,8 +129,7 @@ namespace EASYnc_Lite
                 saveFileDialog1.FileName = Application.ProductName + " " + Application.ProductVersion + " Log.xml";
                 saveFileDialog1.SupportMultiDottedExtensions = true;
                 saveFileDialog1.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
-                saveFileDialog1.ShowDialog();
-                if (saveFileDialog1.FileName.Trim().Length > 0)
+                if (saveFileDialog1.ShowDialog() == DialogResult.OK && saveFileDialog1.FileName.Trim().Length > 0)
                     dataSetProtocol.WriteXml(saveFileDialog1.FileName);
             }
             catch (Exception ex)
