@@ -391,7 +391,7 @@ namespace EASYnc_Lite
             this.buttonOk.Size = new System.Drawing.Size(96, 24);
             this.buttonOk.TabIndex = 7;
             this.buttonOk.Text = EASYnc_Lite.Properties.Settings.Default.string_OK;
-            this.buttonOk.Click += new System.EventHandler(this.button1_Click);
+            this.buttonOk.Click += new System.EventHandler(this.buttonOk_Click);
             // 
             // groupBoxDuration
             // 
@@ -416,7 +416,7 @@ namespace EASYnc_Lite
             this.radioButtonNoEndDate.TabIndex = 5;
             this.radioButtonNoEndDate.TabStop = true;
             this.radioButtonNoEndDate.Text = EASYnc_Lite.Properties.Settings.Default.frmSchedule_radioButtonNoEndDate;
-            this.radioButtonNoEndDate.CheckedChanged += new System.EventHandler(this.radioButton9_CheckedChanged);
+            this.radioButtonNoEndDate.CheckedChanged += new System.EventHandler(this.radioButtonNoEndDate_CheckedChanged);
             // 
             // radioButtonEndDate
             // 
@@ -425,7 +425,7 @@ namespace EASYnc_Lite
             this.radioButtonEndDate.Size = new System.Drawing.Size(102, 24);
             this.radioButtonEndDate.TabIndex = 4;
             this.radioButtonEndDate.Text = EASYnc_Lite.Properties.Settings.Default.frmSchedule_radioButtonEndDate;
-            this.radioButtonEndDate.CheckedChanged += new System.EventHandler(this.radioButton8_CheckedChanged);
+            this.radioButtonEndDate.CheckedChanged += new System.EventHandler(this.radioButtonEndDate_CheckedChanged);
             // 
             // dateTimePickerEndDate
             // 
@@ -579,7 +579,7 @@ namespace EASYnc_Lite
             this.radioButtonOccursEvery.Size = new System.Drawing.Size(111, 24);
             this.radioButtonOccursEvery.TabIndex = 2;
             this.radioButtonOccursEvery.Text = EASYnc_Lite.Properties.Settings.Default.frmSchedule_radioButtonOccursEvery;
-            this.radioButtonOccursEvery.CheckedChanged += new System.EventHandler(this.radioButton7_CheckedChanged);
+            this.radioButtonOccursEvery.CheckedChanged += new System.EventHandler(this.radioButtonOccursEvery_CheckedChanged);
             // 
             // dateTimePickerOccurs
             // 
@@ -599,7 +599,7 @@ namespace EASYnc_Lite
             this.radioButtonOcuursAt.TabIndex = 0;
             this.radioButtonOcuursAt.TabStop = true;
             this.radioButtonOcuursAt.Text = EASYnc_Lite.Properties.Settings.Default.frmSchedule_radioButtonOcuursAt;
-            this.radioButtonOcuursAt.CheckedChanged += new System.EventHandler(this.radioButton6_CheckedChanged);
+            this.radioButtonOcuursAt.CheckedChanged += new System.EventHandler(this.radioButtonOcuursAt_CheckedChanged);
             // 
             // groupWeekly
             // 
@@ -821,7 +821,7 @@ namespace EASYnc_Lite
             this.radioButtonThe.TabIndex = 12;
             this.radioButtonThe.TabStop = true;
             this.radioButtonThe.Text = EASYnc_Lite.Properties.Settings.Default.frmSchedule_radioButtonThe;
-            this.radioButtonThe.CheckedChanged += new System.EventHandler(this.radioButton5_CheckedChanged);
+            this.radioButtonThe.CheckedChanged += new System.EventHandler(this.radioButtonThe_CheckedChanged);
             // 
             // labelMnMonth
             // 
@@ -852,7 +852,7 @@ namespace EASYnc_Lite
             this.radioButtonDay.Size = new System.Drawing.Size(68, 24);
             this.radioButtonDay.TabIndex = 9;
             this.radioButtonDay.Text = EASYnc_Lite.Properties.Settings.Default.frmSchedule_radioButtonDay;
-            this.radioButtonDay.CheckedChanged += new System.EventHandler(this.radioButton4_CheckedChanged);
+            this.radioButtonDay.CheckedChanged += new System.EventHandler(this.radioButtonDay_CheckedChanged);
             // 
             // labelDayEvery
             // 
@@ -949,11 +949,11 @@ namespace EASYnc_Lite
 		}
 
 		/// <summary>
-		/// This fires both when the button is checked and when it is cleared. It relies on
-		/// radioButton6 firing afterwards to set the final state, so the enabled state follows the
-		/// radio order rather than this button's Checked value.
+		/// This fires both when the button is checked and when it is cleared. It relies on the
+		/// radioButtonOcuursAt handler firing afterwards to set the final state, so the enabled
+		/// state follows the radio order rather than this button's Checked value.
 		/// </summary>
-		private void radioButton7_CheckedChanged(object sender, System.EventArgs e)
+		private void radioButtonOccursEvery_CheckedChanged(object sender, System.EventArgs e)
 		{
 			dateTimePickerOccurs.Enabled=false;
 			numericUpDownOccursEveryDay.Enabled=true;
@@ -962,7 +962,7 @@ namespace EASYnc_Lite
 			dateTimePickerEnding.Enabled=true;
 		}
 
-		private void radioButton6_CheckedChanged(object sender, System.EventArgs e)
+		private void radioButtonOcuursAt_CheckedChanged(object sender, System.EventArgs e)
 		{
 			dateTimePickerOccurs.Enabled=true;
 			numericUpDownOccursEveryDay.Enabled=false;
@@ -972,10 +972,10 @@ namespace EASYnc_Lite
 		}
 
 		/// <summary>
-		/// The same pairing as in the frequency group: radioButton5 firing after this handler sets
-		/// the final enabled state.
+		/// The same pairing as in the frequency group: the radioButtonThe handler firing after this
+		/// one sets the final enabled state.
 		/// </summary>
-		private void radioButton4_CheckedChanged(object sender, System.EventArgs e)
+		private void radioButtonDay_CheckedChanged(object sender, System.EventArgs e)
 		{
 			numericUpDownDay.Enabled=true;
 			numericUpDownEvery.Enabled=true;
@@ -984,7 +984,7 @@ namespace EASYnc_Lite
 			numericUpDownEverMonth.Enabled=false;
 		}
 
-		private void radioButton5_CheckedChanged(object sender, System.EventArgs e)
+		private void radioButtonThe_CheckedChanged(object sender, System.EventArgs e)
 		{
 			numericUpDownDay.Enabled=false;
 			numericUpDownEvery.Enabled=false;
@@ -997,17 +997,17 @@ namespace EASYnc_Lite
 		/// Checked is not read here, so the end-date picker's state comes from whichever of the
 		/// pair fires last.
 		/// </summary>
-		private void radioButton8_CheckedChanged(object sender, System.EventArgs e)
+		private void radioButtonEndDate_CheckedChanged(object sender, System.EventArgs e)
 		{
 			dateTimePickerEndDate.Enabled=true;
 		}
 
-		private void radioButton9_CheckedChanged(object sender, System.EventArgs e)
+		private void radioButtonNoEndDate_CheckedChanged(object sender, System.EventArgs e)
 		{
 			dateTimePickerEndDate.Enabled=false;
 		}
 
-		private void button1_Click(object sender, System.EventArgs e) {
+		private void buttonOk_Click(object sender, System.EventArgs e) {
 			WriteDataToSource();
 		}
 
