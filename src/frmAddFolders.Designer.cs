@@ -80,7 +80,7 @@ namespace EASYnc_Lite
             this.radioButtonOnConnect = new System.Windows.Forms.RadioButton();
             this.radioButtonOnManual = new System.Windows.Forms.RadioButton();
             this.tabPage4 = new System.Windows.Forms.TabPage();
-            this.label1 = new System.Windows.Forms.Label();
+            this.lblStep4 = new System.Windows.Forms.Label();
             this.gbMask.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.picD2P)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.picP2D)).BeginInit();
@@ -633,7 +633,7 @@ namespace EASYnc_Lite
             // tabPage4
             // 
             this.tabPage4.BackColor = System.Drawing.Color.White;
-            this.tabPage4.Controls.Add(this.label1);
+            this.tabPage4.Controls.Add(this.lblStep4);
             this.tabPage4.Controls.Add(this.txtTaskName);
             this.tabPage4.Controls.Add(this.lblTaskName);
             this.tabPage4.Location = new System.Drawing.Point(4, 22);
@@ -643,16 +643,16 @@ namespace EASYnc_Lite
             this.tabPage4.TabIndex = 3;
             this.tabPage4.Text = EASYnc_Lite.Properties.Settings.Default.frmAddFolders_tab4;
             // 
-            // label1
+            // lblStep4
             // 
-            this.label1.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
+            this.lblStep4.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
                         | System.Windows.Forms.AnchorStyles.Right)));
-            this.label1.Font = new System.Drawing.Font("Arial", 15.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-            this.label1.Location = new System.Drawing.Point(6, 10);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(469, 23);
-            this.label1.TabIndex = 15;
-            this.label1.Text = EASYnc_Lite.Properties.Settings.Default.frmAddFolders_lblStep4;
+            this.lblStep4.Font = new System.Drawing.Font("Arial", 15.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.lblStep4.Location = new System.Drawing.Point(6, 10);
+            this.lblStep4.Name = "lblStep4";
+            this.lblStep4.Size = new System.Drawing.Size(469, 23);
+            this.lblStep4.TabIndex = 15;
+            this.lblStep4.Text = EASYnc_Lite.Properties.Settings.Default.frmAddFolders_lblStep4;
 
             // 
             // frmAddFolders

@@ -53,7 +53,7 @@ namespace EASYnc_Lite
         private System.Windows.Forms.GroupBox groupBox5;
         private System.Windows.Forms.GroupBox groupBox4;
         private GroupBox groupBox1;
-        private Label label1;
+        private Label lblStep4;
         private GroupBox groupBoxLaunch;
         private RadioButton radioButtonOnLine;
         private RadioButton radioButtonOnConnect;

@@ -9,7 +9,7 @@ namespace EASYnc_Lite
     public partial class frmPreview : Form
     {
         private Label lblTaskTitle;
-        private Label label2;
+        private Label lblDesktopPath;
         private Label lblDevicePath;
         private TextBox txtDesktopPath;
         private TextBox txtDevicePath;
@@ -66,7 +66,7 @@ namespace EASYnc_Lite
             this.lblPreviewTable = new System.Windows.Forms.Label();
             this.lblAction = new System.Windows.Forms.Label();
             this.lblDevicePath = new System.Windows.Forms.Label();
-            this.label2 = new System.Windows.Forms.Label();
+            this.lblDesktopPath = new System.Windows.Forms.Label();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
             this.timerAsinUpdateList = new System.Windows.Forms.Timer(this.components);
             this.lblWait = new System.Windows.Forms.Label();
@@ -254,14 +254,14 @@ namespace EASYnc_Lite
             this.lblDevicePath.Text = Settings.Default.frmPreview_lblDevicePath;
             this.lblDevicePath.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
-            // label2
+            // lblDesktopPath
             // 
-            this.label2.Location = new System.Drawing.Point(21, 54);
-            this.label2.Name = "label2";
-            this.label2.Size = new System.Drawing.Size(130, 13);
-            this.label2.TabIndex = 1;
-            this.label2.Text = Settings.Default.frmPreview_lblDesktopPath;
-            this.label2.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.lblDesktopPath.Location = new System.Drawing.Point(21, 54);
+            this.lblDesktopPath.Name = "lblDesktopPath";
+            this.lblDesktopPath.Size = new System.Drawing.Size(130, 13);
+            this.lblDesktopPath.TabIndex = 1;
+            this.lblDesktopPath.Text = Settings.Default.frmPreview_lblDesktopPath;
+            this.lblDesktopPath.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // groupBox1
             // 
@@ -317,7 +317,7 @@ namespace EASYnc_Lite
             this.Controls.Add(this.txtDesktopPath);
             this.Controls.Add(this.lblAction);
             this.Controls.Add(this.lblDevicePath);
-            this.Controls.Add(this.label2);
+            this.Controls.Add(this.lblDesktopPath);
             this.Controls.Add(this.lblTaskTitle);
             this.Controls.Add(this.groupBox1);
             this.DataBindings.Add(new System.Windows.Forms.Binding("Location", global::EASYnc_Lite.Properties.Settings.Default, "frmPreview_Location", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
