@@ -275,7 +275,7 @@ namespace EASYnc_Lite
             }
             // Stays true until frmPreview_FormClosing resets it.
             Processing.DialogOpen = true;
-            Log.AddToProtocol(12, Settings.Default.msg_Log_DialogOpened.Replace("%1", this.Text));
+            Log.AddToProtocol((int)LogProtocol.enAction.DIALOG, Settings.Default.msg_Log_DialogOpened.Replace("%1", this.Text));
         }
 
         private void frmPreview_FormClosing(object sender, FormClosingEventArgs e)
@@ -290,7 +290,7 @@ namespace EASYnc_Lite
             {
             }
             Processing.DialogOpen = false;
-            Log.AddToProtocol(12, Settings.Default.msg_Log_DialogClosed.Replace("%1", this.Text));
+            Log.AddToProtocol((int)LogProtocol.enAction.DIALOG, Settings.Default.msg_Log_DialogClosed.Replace("%1", this.Text));
         }
 
         private void btnRun_Click(object sender, EventArgs e)
