@@ -65,18 +65,18 @@ namespace EASYnc_Lite
                     node = GetElementsByTagName(xdocument, "XML_DIZ_INFO/Web_Info/Download_URLs/Primary_Download_URL");
                     if (node != null && node.InnerText.Length > 0)
                     {
-                        downloadURL = (node != null) ? node.InnerText.Trim() : "";
+                        downloadURL = node.InnerText.Trim();
                         if (strLanguage != "en")
                             downloadURL = downloadURL.Replace(".exe", "_" + strLanguage + ".exe");
                     }
 
                     node = GetElementsByTagName(xdocument, "XML_DIZ_INFO/Program_Descriptions/Arabic/Char_Desc_45");
                     if (node != null && node.InnerText.Length > 0)
-                        msg_caption = (node != null) ? node.InnerText.Trim() : "";
+                        msg_caption = node.InnerText.Trim();
 
                     node = GetElementsByTagName(xdocument, "XML_DIZ_INFO/Program_Descriptions/Arabic/Char_Desc_250");
                     if (node != null && node.InnerText.Length > 0)
-                        msg_text = (node != null) ? node.InnerText.Trim() : "";
+                        msg_text = node.InnerText.Trim();
 
                     Version latestVersion = new Version(strXMLVersion);
                     Version currentVersion = new Version(System.Windows.Forms.Application.ProductVersion);
@@ -107,11 +107,7 @@ namespace EASYnc_Lite
 
         public static System.Xml.XmlNode GetElementsByTagName(System.Xml.XmlDocument document, string cNodeName)
         {
-            System.Xml.XmlNode node = null;
-
-            node = document.SelectSingleNode(cNodeName);
-
-            return node;
+            return document.SelectSingleNode(cNodeName);
         }
 
         public static void NavigateToUpdatePage()

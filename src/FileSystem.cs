@@ -16,7 +16,7 @@ namespace EASYnc_Lite
 			// returned. For example, "\Docs\a.txt" gives "Docs", while "Docs" gives "".
 			if (pathName.Length>1 && (pathName.Substring(0,1)=="\\" || pathName.Substring(0,1)=="/")) pathName = pathName.Substring(1);
 			int index = pathName.Replace(@"/",@"\").IndexOf(@"\");
-			if (index>0) return pathName = pathName.Substring(0,index);
+			if (index>0) return pathName.Substring(0,index);
 			else return "";
 		}
 		public static string GetDirectory(string fileName)

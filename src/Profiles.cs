@@ -199,12 +199,11 @@ namespace EASYnc_Lite
                     row["SyncMethod"] = "32";
                 else if ((row["SyncMethod"]).ToString().ToUpper() == "Synchronize".ToUpper() || (row["SyncMethod"]).ToString().ToUpper() == "Синхронизировать".ToUpper())
                     row["SyncMethod"] = "1";
-                int method;
                 // Any value that still does not parse as an integer, including an empty cell,
                 // becomes "1".
                 try
                 {
-                    method = Convert.ToInt32(row["SyncMethod"].ToString());
+                    Convert.ToInt32(row["SyncMethod"].ToString());
                 }
                 catch
                 {

@@ -167,9 +167,9 @@ namespace EASYnc_Lite
                     rb_fullSync.Checked = true;
                     rB_SyncAllFiles.Checked = true;
                     txtDesktopPath.Items.Add(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
-                    txtDesktopPath.Items.Add(Environment.GetFolderPath(Environment.SpecialFolder.Personal).ToString());
-                    txtDesktopPath.Items.Add(Environment.GetFolderPath(Environment.SpecialFolder.MyMusic).ToString());
-                    txtDesktopPath.Items.Add(Environment.GetFolderPath(Environment.SpecialFolder.MyPictures).ToString());
+                    txtDesktopPath.Items.Add(Environment.GetFolderPath(Environment.SpecialFolder.Personal));
+                    txtDesktopPath.Items.Add(Environment.GetFolderPath(Environment.SpecialFolder.MyMusic));
+                    txtDesktopPath.Items.Add(Environment.GetFolderPath(Environment.SpecialFolder.MyPictures));
                 #endregion
             }
         }

@@ -48,7 +48,7 @@ namespace EASYnc_Lite
             if (dataGridViewProfiles.RowCount > 0 && dataGridViewProfiles.CurrentCell != null &&
                 dataGridViewProfiles.CurrentCell.RowIndex >= 0)
             {
-                if (MessageBox.Show(Properties.Settings.Default.msg_AskDeleteProfile, Application.ProductName.ToString(), MessageBoxButtons.OKCancel) == DialogResult.OK)
+                if (MessageBox.Show(Properties.Settings.Default.msg_AskDeleteProfile, Application.ProductName, MessageBoxButtons.OKCancel) == DialogResult.OK)
                 {
                     int index = dataGridViewProfiles.CurrentCell.RowIndex;
                     if (index >= 0)
@@ -196,7 +196,7 @@ namespace EASYnc_Lite
                 DialogResult result = this.openFileDialogProfiles.ShowDialog();
                 if (result == DialogResult.OK)
                 {
-                    if (MessageBox.Show(Properties.Settings.Default.msg_AskRestoreProfile, Application.ProductName.ToString(), MessageBoxButtons.OKCancel) == DialogResult.OK)
+                    if (MessageBox.Show(Properties.Settings.Default.msg_AskRestoreProfile, Application.ProductName, MessageBoxButtons.OKCancel) == DialogResult.OK)
                     {
                         // The active profile name is taken before the file is read, so the same
                         // profile can be activated again once the restored set replaces the static
