@@ -58,11 +58,11 @@ namespace EASYnc_Lite
                 XmlDocument xdocument = new XmlDocument();
                 xdocument.LoadXml(strXML);
 
-                node = GetElementsByTagName(xdocument, "XML_DIZ_INFO/Program_Info/Program_Version");
+                node = SelectNode(xdocument, "XML_DIZ_INFO/Program_Info/Program_Version");
                 strXMLVersion = (node!=null) ? node.InnerText.Trim() : "";
                 if (strXMLVersion.Length > 0)
                 {
-                    node = GetElementsByTagName(xdocument, "XML_DIZ_INFO/Web_Info/Download_URLs/Primary_Download_URL");
+                    node = SelectNode(xdocument, "XML_DIZ_INFO/Web_Info/Download_URLs/Primary_Download_URL");
                     if (node != null && node.InnerText.Length > 0)
                     {
                         downloadURL = node.InnerText.Trim();
@@ -70,11 +70,11 @@ namespace EASYnc_Lite
                             downloadURL = downloadURL.Replace(".exe", "_" + strLanguage + ".exe");
                     }
 
-                    node = GetElementsByTagName(xdocument, "XML_DIZ_INFO/Program_Descriptions/Arabic/Char_Desc_45");
+                    node = SelectNode(xdocument, "XML_DIZ_INFO/Program_Descriptions/Arabic/Char_Desc_45");
                     if (node != null && node.InnerText.Length > 0)
                         msg_caption = node.InnerText.Trim();
 
-                    node = GetElementsByTagName(xdocument, "XML_DIZ_INFO/Program_Descriptions/Arabic/Char_Desc_250");
+                    node = SelectNode(xdocument, "XML_DIZ_INFO/Program_Descriptions/Arabic/Char_Desc_250");
                     if (node != null && node.InnerText.Length > 0)
                         msg_text = node.InnerText.Trim();
 
@@ -105,7 +105,7 @@ namespace EASYnc_Lite
             }
         }
 
-        public static System.Xml.XmlNode GetElementsByTagName(System.Xml.XmlDocument document, string cNodeName)
+        public static System.Xml.XmlNode SelectNode(System.Xml.XmlDocument document, string cNodeName)
         {
             return document.SelectSingleNode(cNodeName);
         }

@@ -37,19 +37,19 @@ namespace EASYnc_Lite
 		}
 		public static string GetFileNameWithoutExtension(string fileName)
 		{
-			int index = fileName.LastIndexOf('.');
-			int index2 = fileName.Replace(@"\","/").Replace(":","/").LastIndexOf(@"/");
+			int extIndex = fileName.LastIndexOf('.');
+			int folderIndex = fileName.Replace(@"\","/").Replace(":","/").LastIndexOf(@"/");
 			// A dot that comes before the last separator belongs to a folder name and is ignored.
 			// For example, "a.b\c" gives "c" and "dir\f.txt" gives "f".
-			if (index<index2) index = -1;
-			if (index<0 && index2<0) //файл без пути и без расширения
+			if (extIndex<folderIndex) extIndex = -1;
+			if (extIndex<0 && folderIndex<0) //файл без пути и без расширения
 				return fileName;
-			else if (index>=0 && index2<0) //без пути с расширением
-				return fileName.Substring(0,index);
-			else if (index<0 && index2>=0) //с путем и без расширением
-				return fileName.Substring(index2+1);
+			else if (extIndex>=0 && folderIndex<0) //без пути с расширением
+				return fileName.Substring(0,extIndex);
+			else if (extIndex<0 && folderIndex>=0) //с путем и без расширением
+				return fileName.Substring(folderIndex+1);
 			else //файл с путем и расширением
-				return fileName.Substring(index2+1,index-index2-1);
+				return fileName.Substring(folderIndex+1,extIndex-folderIndex-1);
 		}
 
 		public static bool CheckFoldersExist()

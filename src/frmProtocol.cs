@@ -19,8 +19,8 @@ namespace EASYnc_Lite
         {
             // Deletes only the rows the current filter shows; hidden kinds and other contexts
             // stay.
-            DataRow[] error_status_rows = dataSetProtocol.Tables["Protocol"].Select(filter.Filter);
-            foreach (DataRow row in error_status_rows)
+            DataRow[] rows = dataSetProtocol.Tables["Protocol"].Select(filter.Filter);
+            foreach (DataRow row in rows)
             {
                 row.Delete();
             }
