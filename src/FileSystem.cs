@@ -438,8 +438,6 @@ namespace EASYnc_Lite
 						// entry whose attributes cannot be cast is therefore listed as a visible
 						// file.
 						RAPIFileAttributes fileAttr = RAPIFileAttributes.Sparse;
-						tmp = GetDirectory(strFolderPath)+@"\"+fileInfo.FileName;
-						tmp = Utilities.CheckPath(tmp);
 
 						try
 						{
